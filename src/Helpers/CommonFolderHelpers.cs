@@ -14,7 +14,7 @@ namespace IxviVel.Helpers
 
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
                         "Lornevik Software",
-                        HeliumSharedConstants.Application.NameWithVersion);
+                        KeyMaster.Application.NameWithVersion);
         }
     }
 }

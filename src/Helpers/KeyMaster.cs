@@ -27,6 +27,16 @@ namespace IxviVel.Helpers
                 }
             }
             /// <summary>
+            /// Name, a space and the library's major.minor version, so each version has its own folder.
+            /// </summary>
+            public static string NameWithVersion
+            {
+                get
+                {
+                    return Name + " " + typeof(KeyMaster).Assembly.GetName().Version.ToString(2);
+                }
+            }
+            /// <summary>
             /// ProductKey and VersionStateKey are fixed strings, so changing either changes every
             /// key built from them.
             /// </summary>
